@@ -36,10 +36,9 @@ namespace BravaTec
                 private string _SaltString;
                 private string _KeyAndIVString;
                 /// <summary>
-                /// Never assigned in the code shown, so ConvertStringToByteArray needs this set
-                /// elsewhere before it is called.
+                /// UTF-8 converter used by ConvertStringToByteArray; serialized with the method.
                 /// </summary>
-                private System.Text.UTF8Encoding CodeConverter;
+                private System.Text.UTF8Encoding CodeConverter = new System.Text.UTF8Encoding();
 
                 static MethodBase()
                 {
@@ -124,6 +123,18 @@ namespace BravaTec
                 {
                     // Like SetKey, keeps the caller's array rather than a copy.
                     this.IV = targetIV;
+                }
+
+                /// <summary>
+                /// 设定密钥和盐
+                /// </summary>
+                /// <param name="targetKeyAndIV">密钥和盐的组合字符串</param>
+                public void SetKeyAndIV(string targetKeyAndIV)
+                {
+                    this._KeyString = targetKeyAndIV.Substring(0, this.KeyByteLength);
+                    this._SaltString = targetKeyAndIV.Substring(this.KeyByteLength, this.IVByteLength);
+                    this.SetKey(this.ConvertStringToByteArray(this._KeyString));
+                    this.SetIV(this.ConvertStringToByteArray(this._SaltString));
                 }
 
                 /// <summary>

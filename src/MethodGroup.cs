@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using BravaTec.SecretManager.Base;
+using BravaTec.SecretManager.Common;
 
 namespace BravaTec
 {
@@ -50,6 +51,14 @@ namespace BravaTec
                 static MethodGroup()
                 {
                     BravaTecBase.Startup();
+                }
+
+                /// <summary>
+                /// 新建加密方法组。版本号取CommonFunction.MethodGroupVersion
+                /// </summary>
+                public MethodGroup()
+                {
+                    this.MGVersion = CommonFunction.MethodGroupVersion;
                 }
 
                 /// <summary>

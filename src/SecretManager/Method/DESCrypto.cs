@@ -14,5 +14,15 @@ namespace BravaTec.SecretManager.Method
         {
             BravaTecBase.Startup();
         }
+
+        /// <summary>
+        /// Uses DES with its key and block sizes: an 8-byte key and an 8-byte IV.
+        /// </summary>
+        public DESCrypto()
+        {
+            this.CryptoMethod = SupportCryptoMethod.DES;
+            this.KeyByteLength = 8;
+            this.IVByteLength = 8;
+        }
     }
 }

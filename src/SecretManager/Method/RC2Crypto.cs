@@ -14,5 +14,15 @@ namespace BravaTec.SecretManager.Method
         {
             BravaTecBase.Startup();
         }
+
+        /// <summary>
+        /// Uses RC2 with its key and block sizes: a 16-byte key and an 8-byte IV.
+        /// </summary>
+        public RC2Crypto()
+        {
+            this.CryptoMethod = SupportCryptoMethod.RC2;
+            this.KeyByteLength = 16;
+            this.IVByteLength = 8;
+        }
     }
 }

@@ -14,5 +14,15 @@ namespace BravaTec.SecretManager.Method
         {
             BravaTecBase.Startup();
         }
+
+        /// <summary>
+        /// Uses Rijndael with its key and block sizes: a 32-byte key and a 16-byte IV.
+        /// </summary>
+        public Rijndael()
+        {
+            this.CryptoMethod = SupportCryptoMethod.Rijndael;
+            this.KeyByteLength = 32;
+            this.IVByteLength = 16;
+        }
     }
 }

@@ -14,5 +14,15 @@ namespace BravaTec.SecretManager.Method
         {
             BravaTecBase.Startup();
         }
+
+        /// <summary>
+        /// Uses TripleDES with its key and block sizes: a 24-byte key and an 8-byte IV.
+        /// </summary>
+        public TripleDESCrypto()
+        {
+            this.CryptoMethod = SupportCryptoMethod.TripleDES;
+            this.KeyByteLength = 24;
+            this.IVByteLength = 8;
+        }
     }
 }
